@@ -1,9 +1,11 @@
 using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Events;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using System.Reflection;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 using B1CustomPropertyMULTI.ViewModel;
 using System;
 using System.Windows;
@@ -27,7 +29,12 @@ namespace B1CustomPropertyMULTI
         /// </summary>
         public static Result _b_result;
 
-        public static PropertySave _UIProperty = null;
+        public static View.UI_MainProperty _UIProperty = null;
+        public static UIApplication _UIApp;
+        public static ElementId _TemViewId;
+        public static ElementId _SelectViewId;
+        public static string _SaveFolderPath;
+        public static string _SaveFamilyPath;
         public static bool _sttEditCategory = false;
         public static string _pathSaveSettings;
         public static bool _IsShow = false;
@@ -42,6 +49,11 @@ namespace B1CustomPropertyMULTI
             #region Get Path
             // Settings.json is read from a Config folder next to the plug-in assembly.
             _pathSaveSettings = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Config\Settings.json";
+            // Local settings live in the user's application-data folder; the storage family ships
+            // in a folder beside the plug-in assembly.
+            _SaveFolderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Define.FOLDER);
+            Directory.CreateDirectory(_SaveFolderPath);
+            _SaveFamilyPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), Define.FOLDER_FAMILY, Define.DATA_NAME_FAMILY);
             #endregion
             try
             {
@@ -92,11 +104,52 @@ namespace B1CustomPropertyMULTI
                 button_Setting.Image = bitmap_SmallSE;
                 VersionAndSecondItemToolTips(button_Setting, str_Version, "Settings");
                 #endregion
+
+                #region Start panel
+                // The panel sends its requests through one external event, is registered as the
+                // dockable pane, and follows the selection and the active document.
+                Request.RequestHandler handler = new Request.RequestHandler();
+                _UIProperty = new View.UI_MainProperty(ExternalEvent.Create(handler), handler);
+                application.RegisterDockablePane(new DockablePaneId(new Guid(Define.DOCKPANE_GUID)), Define.DOCKPANE_NAME, _UIProperty);
+
+                SelectionChangedWatcher watcher = new SelectionChangedWatcher(application);
+                watcher.SelectionChanged += (sender, e) =>
+                {
+                    if (_UIProperty.DataContext is VM_MainProperty vm_Main)
+                    {
+                        _UIProperty.IsLinkedElement = false;
+                        vm_Main.InitElementSelected(_UIApp.ActiveUIDocument.Document, watcher.Selection);
+                    }
+                };
+                application.ViewActivated += OnViewActivated;
+                #endregion
                 return Result.Succeeded;
             }
             catch (Exception ex)
             {
                 return Result.Failed;
+            }
+        }
+
+        /// <summary>
+        /// A view of another document gets the panel a view model of its own. The return to the view
+        /// that EventHandler.SelectLinkedElem switched away from closes the view it opened and runs
+        /// the linked pick.
+        /// </summary>
+        private void OnViewActivated(object sender, ViewActivatedEventArgs e)
+        {
+            _UIApp = sender as UIApplication;
+            UIDocument uiDoc = _UIApp.ActiveUIDocument;
+            if (!(e.PreviousActiveView?.IsValidObject == true && e.PreviousActiveView.Document.Equals(e.Document)))
+                _UIProperty.DataContext = new VM_MainProperty(uiDoc);
+
+            if (_SelectViewId != null && _SelectViewId.Equals(e.CurrentActiveView?.Id))
+            {
+                _SelectViewId = null;
+                UIView temView = uiDoc.GetOpenUIViews().FirstOrDefault(x => x.ViewId.Equals(_TemViewId));
+                _TemViewId = null;
+                temView?.Close();
+                Request.EventHandler.PickLinkedElem(uiDoc);
             }
         }
 

@@ -109,6 +109,10 @@ namespace B1CustomPropertyMULTI.Data
         }
     }
 
+    /// <summary>
+    /// Display settings for one listed parameter: which parameter, the label shown, font, size, RGB
+    /// text colour and a bold flag.
+    /// </summary>
     public class DataProperty
     {
         public string Name { get; set; }
@@ -117,9 +121,9 @@ namespace B1CustomPropertyMULTI.Data
         public string Font { get; set; }
         public double Size { get; set; }
         public string Bold { get; set; }
-        public int R { get; set; }
-        public int G { get; set; }
-        public int B { get; set; }
+        public byte R { get; set; }
+        public byte G { get; set; }
+        public byte B { get; set; }
 
         public DataProperty(string name)
         {
@@ -138,6 +142,8 @@ namespace B1CustomPropertyMULTI.Data
         [JsonConstructor]
         public DataProperty()
         {
+            // Default font size when the settings leave Size unset.
+            Size = 10;
         }
 
         /// <summary>

@@ -6,10 +6,11 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using View = Autodesk.Revit.DB.View;
 
 namespace B1CustomPropertyMULTI.Request
 {
+    using View = Autodesk.Revit.DB.View;
+
     public class EventHandler
     {
         internal static void EditProperty(Document doc)
@@ -361,32 +362,40 @@ namespace B1CustomPropertyMULTI.Request
                 // a link instance, or no pick, loads an empty id list from the host document.
                 if (!selectLinked)
                 {
-                    if (App._UIProperty?.DataContext is VM_MainProperty vm_Main)
-                    {
-                        bool isLinked = false;
-                        Document document = uiDoc.Document;
-                        List<ElementId> _idsBase = new List<ElementId>();
-
-                        Reference refSelect = Common.PickLinkedElem(uiDoc);
-
-                        if (refSelect is not null)
-                        {
-                            if (document.GetElement(refSelect) is RevitLinkInstance linkedInstance)
-                            {
-                                document = linkedInstance.GetLinkDocument();
-                                _idsBase.Add(refSelect.LinkedElementId);
-                                isLinked = true;
-                            }
-                        }
-
-                        App._UIProperty.IsLinkedElement = isLinked;
-                        vm_Main.InitElementSelected(document, _idsBase);
-                    }
+                    PickLinkedElem(uiDoc);
                 }
             }
             catch (Exception)
             {
 
+            }
+        }
+
+        /// <summary>
+        /// The linked pick itself; App runs it too once the view switch above has come back.
+        /// </summary>
+        internal static void PickLinkedElem(UIDocument uiDoc)
+        {
+            if (App._UIProperty?.DataContext is VM_MainProperty vm_Main)
+            {
+                bool isLinked = false;
+                Document document = uiDoc.Document;
+                List<ElementId> _idsBase = new List<ElementId>();
+
+                Reference refSelect = Common.PickLinkedElem(uiDoc);
+
+                if (refSelect is not null)
+                {
+                    if (document.GetElement(refSelect) is RevitLinkInstance linkedInstance)
+                    {
+                        document = linkedInstance.GetLinkDocument();
+                        _idsBase.Add(refSelect.LinkedElementId);
+                        isLinked = true;
+                    }
+                }
+
+                App._UIProperty.IsLinkedElement = isLinked;
+                vm_Main.InitElementSelected(document, _idsBase);
             }
         }
 

@@ -5,7 +5,6 @@ using Autodesk.Revit.Exceptions;
 
 using B1CustomPropertyMULTI.Data;
 using B1CustomPropertyMULTI.ViewModel;
-using B1CustomPropertyMULTI.Forms;
 using System.Windows;
 using Newtonsoft.Json;
 using B1CustomPropertyMULTI;

@@ -12,6 +12,8 @@ using System.Windows.Media.Imaging;
 
 namespace B1CustomPropertyMULTI.Utilities
 {
+    using View = Autodesk.Revit.DB.View;
+
     /// <summary>
     /// Static helpers shared by the panel: element and level queries, parameter classification,
     /// number validation, file checks and message dialogs.

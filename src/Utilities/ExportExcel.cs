@@ -6,6 +6,8 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Color = DocumentFormat.OpenXml.Spreadsheet.Color;
+using Parameter = Autodesk.Revit.DB.Parameter;
 
 namespace B1CustomPropertyMULTI.Utilities
 {

@@ -13,14 +13,12 @@ using System.Collections.ObjectModel;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
-using B1CustomPropertyMULTI.Handlers;
 using System.ComponentModel;
 using Autodesk.Revit.UI;
 using Color = System.Windows.Media.Color;
 using View = Autodesk.Revit.DB.View;
 using Visibility = System.Windows.Visibility;
 using System.Linq;
-using B1CustomPropertyMULTI.Extensions;
 using Element = Autodesk.Revit.DB.Element;
 using Category = Autodesk.Revit.DB.Category;
 using TextBox = System.Windows.Controls.TextBox;
@@ -320,7 +318,7 @@ namespace B1CustomPropertyMULTI.View
                     {
                         // Non-parameter properties take their value from the first element only.
                         string valueProperty = UtilitiesProperty.GetValueExtendProperty(property.Name, elemSet.First().Element);
-                        VM_Property viewModel = new VM_Property(doc, isType, property, valueProperty);
+                        VM_Property viewModel = new VM_Property(doc, isType, property, valueProperty, true, null);
                         viewModels.Add(viewModel);
                     }
                 }

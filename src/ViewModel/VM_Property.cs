@@ -9,6 +9,8 @@ using System.Windows.Media;
 
 namespace B1CustomPropertyMULTI.ViewModel
 {
+    using View = Autodesk.Revit.DB.View;
+
     /// <summary>
     /// One row of the property panel: value, drop-down choices, read-only state and text style for
     /// one parameter across the selected elements.
@@ -470,7 +472,7 @@ namespace B1CustomPropertyMULTI.ViewModel
         {
             List<string> res = new List<string>();
             DicElementIdValue = new Dictionary<string, ElementId>();
-            List<Level> levels = Common.GetAllLevels(level.Document, null);
+            List<Level> levels = Common.GetAllLevels(level.Document, null).ToList();
             foreach (Level lv in levels)
             {
                 if (!res.Contains(lv.Name))
@@ -491,7 +493,7 @@ namespace B1CustomPropertyMULTI.ViewModel
             DicElementIdValue = new Dictionary<string, ElementId>();
             if (this.IsViewRangeLevel)
             {
-                List<Level> levels = Common.GetAllLevels(DocRevit, null);
+                List<Level> levels = Common.GetAllLevels(DocRevit, null).ToList();
                 foreach (Level lv in levels)
                 {
                     if (!res.Contains(lv.Name))
