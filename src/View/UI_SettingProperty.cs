@@ -1180,9 +1180,8 @@ namespace B1CustomPropertyMULTI.View
                         string selectedName = cb_Setting.Text;
                         if (settings?.Count > 0 && !string.IsNullOrWhiteSpace(selectedName))
                         {
-                            // The result of FirstOrDefault is discarded, so this line changes no
-                            // state.
-                            settings.FirstOrDefault(x => selectedName.Trim().Equals(x.SettingName));
+                            // The imported setting of the same name stays selected.
+                            SettingSelected = settings.FirstOrDefault(x => selectedName.Trim().Equals(x.SettingName));
                         }
                         UpdateDataSetting(settings, IsLocal);
                         _LastNameSetting = string.Empty;
