@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
     {
         private readonly SortedDictionary<int, Element> _elements = new SortedDictionary<int, Element>();
         private readonly List<Workset> _worksets = new List<Workset>();
-        private readonly Units _units = new Units(UnitSystem.Metric);
+        private readonly Units _units = new Units();
         private List<Action> _undo;
         private int _nextId = 1;
 
@@ -166,7 +166,7 @@ namespace Autodesk.Revit.DB
             _document = document;
         }
 
-        public TransactionStatus Status { get; private set; } = TransactionStatus.Uninitialized;
+        private TransactionStatus Status { get; set; } = TransactionStatus.Uninitialized;
 
         public TransactionStatus Start(string name)
         {
@@ -187,11 +187,6 @@ namespace Autodesk.Revit.DB
         public bool HasStarted()
         {
             return Status != TransactionStatus.Uninitialized;
-        }
-
-        public bool HasEnded()
-        {
-            return Status == TransactionStatus.Committed || Status == TransactionStatus.RolledBack;
         }
 
         /// <summary>A transaction still open when disposed is rolled back.</summary>

@@ -239,18 +239,12 @@ namespace Autodesk.Revit.DB
             _parameters = parameters.ToList();
         }
 
-        public int Size => _parameters.Count;
-
         public IEnumerator GetEnumerator() => _parameters.GetEnumerator();
     }
 
     public class ElementSet : IEnumerable
     {
         private readonly List<Element> _elements = new List<Element>();
-
-        public int Size => _elements.Count;
-
-        public void Insert(Element element) => _elements.Add(element);
 
         public IEnumerator GetEnumerator() => _elements.GetEnumerator();
     }
@@ -267,8 +261,6 @@ namespace Autodesk.Revit.DB
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
-
-        public override string ToString() => $"({X}, {Y}, {Z})";
     }
 
     public class Location { }

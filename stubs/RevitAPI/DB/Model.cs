@@ -38,7 +38,7 @@ namespace Autodesk.Revit.DB
             Category = new Category("レベル", BuiltInCategory.OST_Levels);
         }
 
-        public double ProjectElevation { get; set; }
+        public double ProjectElevation { get; }
     }
 
     public enum ViewType { Undefined, FloorPlan, CeilingPlan, Elevation, ThreeD, DrawingSheet, DraftingView, Legend, EngineeringPlan, AreaPlan, Section, Detail }
@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB
         public void SetNonControlledTemplateParameterIds(ICollection<ElementId> ids) => _nonControlled = ids.ToList();
     }
 
-    public enum PlanViewPlane { TopClipPlane, CutPlane, BottomClipPlane, UnderlayBottom, ViewDepthPlane }
+    public enum PlanViewPlane { TopClipPlane, CutPlane, BottomClipPlane, ViewDepthPlane }
 
     public class PlanViewRange
     {

@@ -30,12 +30,8 @@ namespace Autodesk.Revit.DB
         public static ForgeTypeId General { get; } = new ForgeTypeId("autodesk.unit.unit:general");
         public static ForgeTypeId Feet { get; } = new ForgeTypeId("autodesk.unit.unit:feet");
         public static ForgeTypeId Millimeters { get; } = new ForgeTypeId("autodesk.unit.unit:millimeters");
-        public static ForgeTypeId Meters { get; } = new ForgeTypeId("autodesk.unit.unit:meters");
-        public static ForgeTypeId SquareFeet { get; } = new ForgeTypeId("autodesk.unit.unit:squareFeet");
         public static ForgeTypeId SquareMeters { get; } = new ForgeTypeId("autodesk.unit.unit:squareMeters");
-        public static ForgeTypeId CubicFeet { get; } = new ForgeTypeId("autodesk.unit.unit:cubicFeet");
         public static ForgeTypeId CubicMeters { get; } = new ForgeTypeId("autodesk.unit.unit:cubicMeters");
-        public static ForgeTypeId Radians { get; } = new ForgeTypeId("autodesk.unit.unit:radians");
         public static ForgeTypeId Degrees { get; } = new ForgeTypeId("autodesk.unit.unit:degrees");
     }
 
@@ -62,31 +58,29 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public enum UnitSystem { Imperial, Metric }
-
     public class FormatOptions
     {
+        private readonly ForgeTypeId _unitTypeId;
+
         public FormatOptions(ForgeTypeId unitTypeId)
         {
-            UnitTypeId = unitTypeId;
+            _unitTypeId = unitTypeId;
         }
 
-        private ForgeTypeId UnitTypeId { get; }
-
-        public ForgeTypeId GetUnitTypeId() => UnitTypeId;
+        public ForgeTypeId GetUnitTypeId() => _unitTypeId;
     }
 
     public class Units
     {
         private readonly Dictionary<ForgeTypeId, FormatOptions> _options = new Dictionary<ForgeTypeId, FormatOptions>();
 
-        public Units(UnitSystem unitSystem)
+        /// <summary>Stand-in: a metric project's display units.</summary>
+        public Units()
         {
-            bool metric = unitSystem == UnitSystem.Metric;
             _options[SpecTypeId.Number] = new FormatOptions(UnitTypeId.General);
-            _options[SpecTypeId.Length] = new FormatOptions(metric ? UnitTypeId.Millimeters : UnitTypeId.Feet);
-            _options[SpecTypeId.Area] = new FormatOptions(metric ? UnitTypeId.SquareMeters : UnitTypeId.SquareFeet);
-            _options[SpecTypeId.Volume] = new FormatOptions(metric ? UnitTypeId.CubicMeters : UnitTypeId.CubicFeet);
+            _options[SpecTypeId.Length] = new FormatOptions(UnitTypeId.Millimeters);
+            _options[SpecTypeId.Area] = new FormatOptions(UnitTypeId.SquareMeters);
+            _options[SpecTypeId.Volume] = new FormatOptions(UnitTypeId.CubicMeters);
             _options[SpecTypeId.Angle] = new FormatOptions(UnitTypeId.Degrees);
         }
 
@@ -103,12 +97,8 @@ namespace Autodesk.Revit.DB
             { UnitTypeId.General, 1 },
             { UnitTypeId.Feet, 1 },
             { UnitTypeId.Millimeters, 304.8 },
-            { UnitTypeId.Meters, 0.3048 },
-            { UnitTypeId.SquareFeet, 1 },
             { UnitTypeId.SquareMeters, 0.09290304 },
-            { UnitTypeId.CubicFeet, 1 },
             { UnitTypeId.CubicMeters, 0.028316846592 },
-            { UnitTypeId.Radians, 1 },
             { UnitTypeId.Degrees, 180 / System.Math.PI },
         };
 

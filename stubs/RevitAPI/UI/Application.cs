@@ -52,7 +52,7 @@ namespace Autodesk.Revit.UI
             _handler = handler;
         }
 
-        public bool IsPending { get; private set; }
+        private bool IsPending { get; set; }
 
         public static ExternalEvent Create(IExternalEventHandler handler)
         {
@@ -188,10 +188,8 @@ namespace Autodesk.Revit.UI
         {
             var data = new DockablePaneProviderData();
             provider.SetupDockablePane(data);
-            Application.Panes.Add(id.Guid, new DockablePane(id, title, data));
+            Application.Panes.Add(id.Guid, new DockablePane(id, data));
         }
-
-        public DockablePane GetDockablePane(DockablePaneId id) => Application.GetDockablePane(id);
 
         /// <summary>Stand-in: one turn of the host's idle loop; raised external events run after it.</summary>
         public void Idle()

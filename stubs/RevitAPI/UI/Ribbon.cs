@@ -123,22 +123,15 @@ namespace Autodesk.Revit.UI
 
     public class DockablePane
     {
-        private readonly string _title;
         private bool _isShown;
 
-        internal DockablePane(DockablePaneId id, string title, DockablePaneProviderData data)
+        internal DockablePane(DockablePaneId id, DockablePaneProviderData data)
         {
             Id = id;
-            _title = title;
             _isShown = data.VisibleByDefault;
-            Content = data.FrameworkElement;
         }
 
         public DockablePaneId Id { get; }
-        /// <summary>What the pane shows: the provider's element.</summary>
-        public FrameworkElement Content { get; }
-
-        public string GetTitle() => _title;
 
         public bool IsShown() => _isShown;
 
@@ -164,7 +157,6 @@ namespace Autodesk.Revit.UI
         }
 
         public string Title { get; }
-        public string MainInstruction { get; set; }
         public TaskDialogCommonButtons CommonButtons { get; set; } = TaskDialogCommonButtons.Ok;
 
         public void AddCommandLink(TaskDialogCommandLinkId id, string mainContent)
@@ -186,8 +178,6 @@ namespace Autodesk.Revit.UI
             using (var form = new WF.Form { Text = Title, AutoSize = true, AutoSizeMode = WF.AutoSizeMode.GrowAndShrink, StartPosition = WF.FormStartPosition.CenterScreen })
             {
                 var panel = new WF.FlowLayoutPanel { FlowDirection = WF.FlowDirection.TopDown, AutoSize = true, Dock = WF.DockStyle.Fill };
-                if (!string.IsNullOrEmpty(MainInstruction))
-                    panel.Controls.Add(new WF.Label { Text = MainInstruction, AutoSize = true });
                 foreach (var button in buttons)
                 {
                     var control = new WF.Button { Text = button.Item2, AutoSize = true };
