@@ -108,7 +108,10 @@ namespace Autodesk.Revit.UI
 
         internal event EventHandler<ViewActivatedEventArgs> ViewActivated;
 
-        /// <summary>Stand-in: opens the document (if it is not yet) and makes it the active one.</summary>
+        /// <summary>
+        /// Stand-in: opens the document (if it is not yet) in its active view and makes it the
+        /// active one.
+        /// </summary>
         public UIDocument ActivateDocument(Document document)
         {
             var previous = ActiveUIDocument?.ActiveView;
@@ -119,9 +122,8 @@ namespace Autodesk.Revit.UI
                 _documents.Add(ActiveUIDocument);
             }
             if (document.ActiveView != null)
-                ActiveUIDocument.ActiveView = document.ActiveView;
-            else
-                OnViewActivated(previous, null);
+                ActiveUIDocument.Open(document.ActiveView);
+            OnViewActivated(previous, document.ActiveView);
             return ActiveUIDocument;
         }
 
@@ -225,9 +227,7 @@ namespace Autodesk.Revit.UI
             set
             {
                 var previous = Document.ActiveView;
-                if (!_openViews.Any(x => x.ViewId == value.Id))
-                    _openViews.Add(new UIView(this, value.Id));
-                Document.ActiveView = value;
+                Open(value);
                 _application.OnViewActivated(previous, value);
             }
         }
@@ -237,6 +237,13 @@ namespace Autodesk.Revit.UI
         public void ShowElements(ICollection<ElementId> elementIds)
         {
             ShownElementIds = elementIds.ToList();
+        }
+
+        internal void Open(View view)
+        {
+            if (!_openViews.Any(x => x.ViewId == view.Id))
+                _openViews.Add(new UIView(this, view.Id));
+            Document.ActiveView = view;
         }
 
         internal void Close(UIView view)
