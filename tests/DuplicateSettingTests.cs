@@ -34,6 +34,21 @@ namespace B1CustomPropertyMULTI.Tests
         }
 
         [Fact]
+        public void NameBox_SitsInTheWideColumnRightOfItsLabel()
+        {
+            using (var form = new UI_DuplicateSetting(new DataSave(), true, Categories()))
+            {
+                form.Show();
+                var table = Find<TableLayoutPanel>(form, "tableLayoutPanel1");
+                var name = Find<TextBox>(form, "txtName");
+
+                Assert.Equal(0, table.GetPositionFromControl(Find<Label>(form, "label1")).Column);
+                Assert.Equal(1, table.GetPositionFromControl(name).Column);
+                Assert.True(name.Width > 65);
+            }
+        }
+
+        [Fact]
         public void HeaderCheckBox_TicksAndClearsEveryRow()
         {
             using (var form = new UI_DuplicateSetting(new DataSave(), true, Categories()))

@@ -65,6 +65,21 @@ namespace B1CustomPropertyMULTI.Tests
         }
 
         [Fact]
+        public void Ok_NamesDifferingOnlyInSpacesKeepTheFirstGroup()
+        {
+            var groups = Groups("A", " A");
+            var propsA = groups["A"].Properties;
+            using (var form = new UI_EditGroup(groups))
+            {
+                form.Show();
+                Click(form, "btn_OK");
+
+                Assert.Equal(new[] { "A" }, form._DataGroups.Keys.ToArray());
+                Assert.Same(propsA, form._DataGroups["A"].Properties);
+            }
+        }
+
+        [Fact]
         public void AddGroup_TakesFirstFreeNumberAndStartsEmpty()
         {
             using (var form = new UI_EditGroup(Groups("新規プロパティグループ 1", "新規プロパティグループ 3")))

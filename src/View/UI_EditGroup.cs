@@ -48,15 +48,12 @@ namespace B1CustomPropertyMULTI.View
             foreach (DataGridViewRow row in dg_Group.Rows)
             {
                 // Cell values are only ever set to a string here, so ToString is not expected to
-                // meet null; the duplicate check runs on the untrimmed name, while the key added
-                // below is trimmed.
-                string name = row.Cells[0].Value.ToString();
+                // meet null; the name is trimmed before the duplicate check, so " A" after "A" is
+                // skipped.
+                string name = row.Cells[0].Value.ToString().Trim();
 
                 if (!string.IsNullOrWhiteSpace(name) && !_DataGroups.ContainsKey(name))
                 {
-                    // Trimming before use makes " A" and "A" share one key; the untrimmed check
-                    // above can let the second reach Add.
-                    name = name.Trim();
                     // Rows loaded from the passed dictionary keep their Properties under the new
                     // name; rows added in this dialog start empty.
                     if (row.Tag is DataGroup data)
