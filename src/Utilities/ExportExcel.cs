@@ -5,6 +5,7 @@ using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Color = DocumentFormat.OpenXml.Spreadsheet.Color;
 using Parameter = Autodesk.Revit.DB.Parameter;
@@ -118,8 +119,9 @@ namespace B1CustomPropertyMULTI.Utilities
                 }
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Common.ShowException(ex);
                 return false;
             }
         }
@@ -414,7 +416,8 @@ namespace B1CustomPropertyMULTI.Utilities
             int NextColumn = 5;
             var category = Setting.DataCategory[Category];
             int countColumn = 0;
-            if (category.GroupsInstance?.Count > 0)
+            // Instance groups that hold no properties take no column, as in AddDataGroupToRow.
+            if (category.GroupsInstance?.Values.Any(x => x.Properties?.Count > 0) == true)
             {
                 // This covers a single instance column, where no merge happens. When there are
                 // several columns, NextColumn is recomputed below.
@@ -603,7 +606,7 @@ namespace B1CustomPropertyMULTI.Utilities
             {
                 cell.DataType = new EnumValue<CellValues>(CellValues.String);
             }
-            else if (double.TryParse(value, out double number) || int.TryParse(value, out int integer))
+            else if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double number) || int.TryParse(value, out int integer))
             {
                 cell.DataType = new EnumValue<CellValues>(CellValues.Number);
             }
