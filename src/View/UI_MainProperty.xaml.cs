@@ -188,7 +188,7 @@ namespace B1CustomPropertyMULTI.View
         }
         private void Resize_Click(object sender, RoutedEventArgs e)
         {
-            UI_ResizeColumn uI_ResizeColumn = new UI_ResizeColumn();
+            using UI_ResizeColumn uI_ResizeColumn = new UI_ResizeColumn();
             uI_ResizeColumn.ShowDialog();
         }
         public void ShowProperty(bool record = false)

@@ -465,7 +465,7 @@ namespace B1CustomPropertyMULTI.View
         {
             if (cb_Category.SelectedItem is DataCategory dataCategory)
             {
-                UI_EditGroup gg = new UI_EditGroup(rb_Instance.Checked ? dataCategory.GroupsInstance : dataCategory.GroupsType);
+                using UI_EditGroup gg = new UI_EditGroup(rb_Instance.Checked ? dataCategory.GroupsInstance : dataCategory.GroupsType);
                 if (gg.ShowDialog() == DialogResult.OK)
                 {
                     if (rb_Instance.Checked)
@@ -704,7 +704,7 @@ namespace B1CustomPropertyMULTI.View
         {
             if (e.RowIndex > -1 && e.ColumnIndex == 5)
             {
-                ColorDialog colorDialog = new ColorDialog();
+                using ColorDialog colorDialog = new ColorDialog();
                 if (colorDialog.ShowDialog() != DialogResult.OK)
                 {
                     return;
@@ -746,7 +746,7 @@ namespace B1CustomPropertyMULTI.View
 
         private void Btn_Color_Click(object sender, EventArgs e)
         {
-            ColorDialog colorDialog = new ColorDialog();
+            using ColorDialog colorDialog = new ColorDialog();
             if (colorDialog.ShowDialog() == DialogResult.OK)
             {
                 btn_Color.BackColor = colorDialog.Color;
@@ -1030,7 +1030,7 @@ namespace B1CustomPropertyMULTI.View
         private void Btn_AddSetting_Click(object sender, EventArgs e)
         {
             List<DataSetting> settings = IsLocal ? Settings.SettingLocal : Settings.SettingProject;
-            UI_RenameSetting u = new UI_RenameSetting(string.Empty, settings);
+            using UI_RenameSetting u = new UI_RenameSetting(string.Empty, settings);
             if (u.ShowDialog() == DialogResult.OK)
             {
                 List<DataSetting> settings0 = GetCurrentDataSetting(_LastNameSetting);
@@ -1084,7 +1084,7 @@ namespace B1CustomPropertyMULTI.View
                 return;
             }
             List<DataSetting> settingsInit = IsLocal ? Settings.SettingLocal : Settings.SettingProject;
-            UI_RenameSetting u = new UI_RenameSetting(settingSelected.SettingName, settingsInit);
+            using UI_RenameSetting u = new UI_RenameSetting(settingSelected.SettingName, settingsInit);
             // A rename to the same name changes nothing and skips the save.
             if (u.ShowDialog() == DialogResult.OK && !string.Equals(settingSelected.SettingName, u.newName))
             {
@@ -1228,7 +1228,8 @@ namespace B1CustomPropertyMULTI.View
         /// <summary>
         /// Collects the categories worth saving: those with at least one instance or type group
         /// that has properties. Categories in the active document come first. Categories from the
-        /// stored setting are added only when the document doesn't list them, so settings for
+        /// setting the grid was loaded from (_LastNameSetting; the combo may already show the next
+        /// one) are added only when the document doesn't list them, so settings for
         /// categories absent from this project survive a save. Example: the document has Walls with
         /// a filled group, and the stored setting also has Doors; the result has both. A category
         /// with only empty groups is dropped.
@@ -1237,7 +1238,7 @@ namespace B1CustomPropertyMULTI.View
         {
             Dictionary<string, DataCategory> dictionaryResult = new Dictionary<string, DataCategory>();
 
-            DataSetting setting = cb_Setting.SelectedItem != null ? cb_Setting.SelectedItem as DataSetting : null;
+            DataSetting setting = cb_Setting.Items.OfType<DataSetting>().FirstOrDefault(x => x.SettingName.Equals(_LastNameSetting));
             foreach (DataCategory dataCategory in DicSetting.Values)
             {
                 if (!dictionaryResult.ContainsKey(dataCategory.CategoryName)
@@ -1458,20 +1459,22 @@ namespace B1CustomPropertyMULTI.View
         }
         /// <summary>
         /// Duplicates the current grid state into a new setting. When the target store differs from
-        /// the active one, the new setting goes straight into that store's list and the active
-        /// store is not saved.
+        /// the active one, the grid is saved under its own name in the active store, so the reload
+        /// below keeps the edits, and the new setting goes straight into the other store's list.
         /// </summary>
         private void Btn_Duplicate_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(cb_Setting.Text) || !(cb_Setting.SelectedItem is DataSetting dataSettingSelected) || !dataSettingSelected.SettingName.Equals(cb_Setting.Text)) return;
             Dictionary<string, DataCategory> datasCategory = GetAllDataCategory();
-            UI_DuplicateSetting duplicateSetting = new UI_DuplicateSetting(Settings, IsLocal, datasCategory);
+            using UI_DuplicateSetting duplicateSetting = new UI_DuplicateSetting(Settings, IsLocal, datasCategory);
             if (duplicateSetting.ShowDialog() == DialogResult.OK)
             {
                 DataSetting newSetting = new DataSetting(duplicateSetting._Name, duplicateSetting._Categories, (int)nb_Record.Value);
                 List<DataSetting> newSettings;
                 if (duplicateSetting._IsLocal != IsLocal)
                 {
+                    UpdateDataSetting(GetCurrentDataSetting(_LastNameSetting), IsLocal);
+                    _LastNameSetting = string.Empty;
                     newSettings = duplicateSetting._IsLocal ? Settings.SettingLocal : Settings.SettingProject;
                 }
                 else
