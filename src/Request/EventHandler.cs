@@ -51,10 +51,11 @@ namespace B1CustomPropertyMULTI.Request
                     // parameter written so far, not just the failing one.
                     transaction.Commit();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     if (transaction.HasStarted())
                         transaction.RollBack();
+                    Common.ShowException(ex);
                 }
             }
 
@@ -566,10 +567,11 @@ namespace B1CustomPropertyMULTI.Request
 
                     transaction.Commit();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     if (transaction.HasStarted())
                         transaction.RollBack();
+                    Common.ShowException(ex);
                 }
             }
 

@@ -522,7 +522,7 @@ namespace B1CustomPropertyMULTI.ViewModel
                         InitSettings();
                         // For the project store, success is reported only when the family file
                         // exists or there are no project settings.
-                        if (isSave && (IsLocal || (File.Exists(App._SaveFamilyPath) || Settings.SettingProject == null)))
+                        if (isSave && (IsLocal || (File.Exists(App._SaveFamilyPath) || !(Settings.SettingProject?.Count > 0))))
                         {
                             Common.ShowInfor("インポートが完了しました。", "情報");
                         }
@@ -571,7 +571,7 @@ namespace B1CustomPropertyMULTI.ViewModel
             if (SettingSelected == null) return;
             if (string.IsNullOrWhiteSpace(SettingSelected.SettingName)) return;
 
-            var uiRename = new UI_RenameSetting(SettingSelected.SettingName, SettingItems);
+            using var uiRename = new UI_RenameSetting(SettingSelected.SettingName, SettingItems);
             if (uiRename.ShowDialog() == WF.DialogResult.OK)
             {
                 // An unchanged name skips the rewrite and the save.
@@ -669,7 +669,7 @@ namespace B1CustomPropertyMULTI.ViewModel
             // The number of backup files is counted before the dialog opens, so cancelling can
             // remove only the backups it created.
             var numberTempRemove = UtilitiesData.GetSaveSettingFiles().Count;
-            UI_SettingProperty uISetting = new UI_SettingProperty(Settings, SettingSelected, IsLocal);
+            using UI_SettingProperty uISetting = new UI_SettingProperty(Settings, SettingSelected, IsLocal);
             if (uISetting.ShowDialog() == WF.DialogResult.OK)
             {
                 // Record is copied from the current Settings, so the dialog's copy does not

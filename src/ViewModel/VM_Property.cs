@@ -432,10 +432,13 @@ namespace B1CustomPropertyMULTI.ViewModel
                 {
                     if (DocRevit.GetElement(p.AsElementId()) is ElementType type)
                     {
-                        res.Add(type.Name);
-                        // Dictionary.Add throws if two parameters hold types with the same name;
-                        // the res check only guards the inner loops.
-                        DicElementIdValue.Add(type.Name, type.Id);
+                        // Several parameters can hold the same type, or one a similar type of
+                        // another already listed; each name is listed once.
+                        if (!res.Contains(type.Name))
+                        {
+                            res.Add(type.Name);
+                            DicElementIdValue.Add(type.Name, type.Id);
+                        }
                         if (type is RebarCoverType)
                         {
                             List<Element> types = new FilteredElementCollector(DocRevit).WhereElementIsElementType().OfClass(typeof(RebarCoverType)).ToElements().ToList();
