@@ -69,10 +69,10 @@ namespace B1CustomPropertyMULTI.Request
         {
             // Raw built-in parameter ids are used only to fetch their localized labels; properties
             // are matched by display name, which follows the running language of the host.
-            const BuiltInParameter leval = (BuiltInParameter)(-1005162);
-            const BuiltInParameter min = (BuiltInParameter)(-1005176);
-            string sLeval = LabelUtils.GetLabelFor(leval);
-            string sMin = LabelUtils.GetLabelFor(min);
+            const BuiltInParameter viewRange = (BuiltInParameter)(-1005162);
+            const BuiltInParameter viewTemplate = (BuiltInParameter)(-1005176);
+            string sViewRange = LabelUtils.GetLabelFor(viewRange);
+            string sViewTemplate = LabelUtils.GetLabelFor(viewTemplate);
 
             foreach (VM_Group group in datas)
             {
@@ -93,7 +93,7 @@ namespace B1CustomPropertyMULTI.Request
                         // A non-empty value under this label other than "なし" is also copied into a
                         // string parameter looked up by name on every selected element, whether or
                         // not the property itself is read-only.
-                        if (property.ParamName.Equals(sMin))
+                        if (property.ParamName.Equals(sViewTemplate))
                         {
                             if (!string.IsNullOrWhiteSpace(property.ParamValue) && !string.Equals(property.ParamValue, "なし"))
                             {
@@ -117,7 +117,7 @@ namespace B1CustomPropertyMULTI.Request
                         // Level-labelled properties with no backing Revit parameters are
                         // view-range entries; they are collected and written together per view,
                         // because a plan view range is read once, changed and set back as a whole.
-                        if (!string.IsNullOrWhiteSpace(property.ParamValue) && property.ParamName.Equals(sLeval)
+                        if (!string.IsNullOrWhiteSpace(property.ParamValue) && property.ParamName.Equals(sViewRange)
                             && property.ParamsRevit == null && !property.IsReadOnly)
                             propertiesViewRange.Add(property);
                         else
@@ -467,34 +467,34 @@ namespace B1CustomPropertyMULTI.Request
                     transaction.Start("Save data");
 
                     var symbol = UtilitiesData.LoadSaveFamily(doc);
-                    var defView = UtilitiesData.GetDraftingSave(doc);
+                    var draftingView = UtilitiesData.GetDraftingSave(doc);
 
                     // When the storage family or drafting view cannot be obtained, nothing is
                     // written, yet the empty transaction is still committed.
-                    if (symbol is not null && defView is not null)
+                    if (symbol is not null && draftingView is not null)
                     {
                         var settings = new JsonSerializerSettings
                         {
                             ReferenceLoopHandling = ReferenceLoopHandling.Ignore
                         };
-                        var instances = UtilitiesData.GetAllSaveSettingInstance(doc, defView);
+                        var instances = UtilitiesData.GetAllSaveSettingInstance(doc, draftingView);
                         var settingsProject = vm_Main.Settings.SettingProject;
 
                         // index counts only newly created instances and is passed on to place each
                         // new one.
                         int index = 0;
-                        foreach (var props in settingsProject)
+                        foreach (var setting in settingsProject)
                         {
-                            var json = JsonConvert.SerializeObject(props, Formatting.Indented, settings);
+                            var json = JsonConvert.SerializeObject(setting, Formatting.Indented, settings);
 
-                            var instance = UtilitiesData.GetSaveSettingInstance(instances, props.SettingName);
+                            var instance = UtilitiesData.GetSaveSettingInstance(instances, setting.SettingName);
                             if (instance is not null)
                             {
                                 UtilitiesProperty.SetParameterValueByName(instance, "Value", json);
                             }
                             else
                             {
-                                UtilitiesData.CreateNewInstanceSaveData(defView, symbol, props.SettingName, json, instances, index);
+                                UtilitiesData.CreateNewInstanceSaveData(draftingView, symbol, setting.SettingName, json, instances, index);
                                 index++;
                             }
                         }

@@ -226,14 +226,14 @@ namespace B1CustomPropertyMULTI.Utilities
 
         private int AddDataGroupToRow(Row row, int columnIndex, DataGroup group, Element elem)
         {
-            string tobLevelValue = LabelUtils.GetLabelFor(BuiltInParameter.PLAN_VIEW_TOP_LEVEL_OFFSET_PARAM);
+            string topLevelOffsetLabel = LabelUtils.GetLabelFor(BuiltInParameter.PLAN_VIEW_TOP_LEVEL_OFFSET_PARAM);
             foreach (var pro in group.Properties)
             {
                 // A property whose name matches the localized label of the top-level offset
                 // parameter expands into eight columns (level and offset for top, cut, bottom and
                 // depth). The header writer expands the same label the same way, and the two must
                 // stay in step.
-                if (string.Equals(tobLevelValue, pro.Name))
+                if (string.Equals(topLevelOffsetLabel, pro.Name))
                 {
                     //level
                     string topLevelValue = string.Empty;
@@ -483,7 +483,7 @@ namespace B1CustomPropertyMULTI.Utilities
         private int CreateHeaderGroup(Row rowGroup, Row rowProperty, MergeCells mergeCells, int startColumn, List<DataGroup> dataGroups)
         {
             int columnCount = 0;
-            string tobLevelValue = LabelUtils.GetLabelFor(BuiltInParameter.PLAN_VIEW_TOP_LEVEL_OFFSET_PARAM);
+            string topLevelOffsetLabel = LabelUtils.GetLabelFor(BuiltInParameter.PLAN_VIEW_TOP_LEVEL_OFFSET_PARAM);
 
             foreach (var group in dataGroups)
             {
@@ -499,7 +499,7 @@ namespace B1CustomPropertyMULTI.Utilities
                         // The eight labels here must stay in the same order and count as the eight
                         // cells written in AddDataGroupToRow, or data shifts under the wrong
                         // headings.
-                        if (string.Equals(tobLevelValue, pro.Name))
+                        if (string.Equals(topLevelOffsetLabel, pro.Name))
                         {
                             //level
                             AddCellToRow(rowProperty, currentColumn + countColumn, "上レベル", true);

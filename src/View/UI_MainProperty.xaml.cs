@@ -292,7 +292,7 @@ namespace B1CustomPropertyMULTI.View
             var doc = elemSet.First().Element.Document;
             // Properties whose name matches this parameter label are handled as a view range
             // rather than as a plain parameter.
-            string nameImageline = LabelUtils.GetLabelFor((BuiltInParameter)(-1005162));
+            string nameViewRange = LabelUtils.GetLabelFor((BuiltInParameter)(-1005162));
             var dataGroup = GetDataGroup(setting, isType);
             if (dataGroup == null) return viewModelGroups;
             //ルポして追加
@@ -301,7 +301,7 @@ namespace B1CustomPropertyMULTI.View
                 var viewModels = new List<VM_Property>();
                 foreach (var property in group.Properties)
                 {
-                    if (property.Name.Equals(nameImageline))
+                    if (property.Name.Equals(nameViewRange))
                     {
                         // The view-range rows are built only when every element in the set is a
                         // plan view. A mixed selection drops the property.
@@ -439,14 +439,14 @@ namespace B1CustomPropertyMULTI.View
         }
         private void ProcessingViewRange(ref List<VM_Property> vm_Properties, DataProperty dataProperty, List<DataElement> elemSet)
         {
-            string VRLevel = string.Empty;
-            string VRLevelOffset = string.Empty;
-            string MaxLevel = string.Empty;
-            string MaxLevelOffset = string.Empty;
-            string MinLevel = string.Empty;
-            string MinLevelOffset = string.Empty;
-            string VDLevel = string.Empty;
-            string VDLevelOffset = string.Empty;
+            string TopLevel = string.Empty;
+            string TopLevelOffset = string.Empty;
+            string CutLevel = string.Empty;
+            string CutLevelOffset = string.Empty;
+            string BottomLevel = string.Empty;
+            string BottomLevelOffset = string.Empty;
+            string DepthLevel = string.Empty;
+            string DepthLevelOffset = string.Empty;
             // View-range values follow the same rule as parameters: kept while every plan agrees,
             // blanked on the first mismatch. Offsets are compared as strings after rounding to 3
             // decimals in the display length unit, so 1200.0004 and 1200.0001 count as equal.
@@ -477,85 +477,85 @@ namespace B1CustomPropertyMULTI.View
                     var viewRange = viewPlan.GetViewRange();
                     var levelId = viewRange.GetLevelId(PlanViewPlane.TopClipPlane);
                     // A plane with no level, or an id that is not a Level, is shown as "無限".
-                    var vrLevel = (levelId != null && (doc.GetElement(levelId) is Level vrl)) ? vrl.Name : "無限";
-                    var vrOffset = viewRange.GetOffset(PlanViewPlane.TopClipPlane);
-                    vrOffset = Math.Round(UnitConvert.ConvertFromInternal(vrOffset, lengthType), 3);
+                    var topLevel = (levelId != null && (doc.GetElement(levelId) is Level topl)) ? topl.Name : "無限";
+                    var topOffset = viewRange.GetOffset(PlanViewPlane.TopClipPlane);
+                    topOffset = Math.Round(UnitConvert.ConvertFromInternal(topOffset, lengthType), 3);
                     if (i == 0)
                     {
-                        VRLevel = vrLevel;
-                        VRLevelOffset = vrOffset.ToString();
+                        TopLevel = topLevel;
+                        TopLevelOffset = topOffset.ToString();
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(VRLevel) && !VRLevel.Equals(vrLevel))
+                        if (!string.IsNullOrEmpty(TopLevel) && !TopLevel.Equals(topLevel))
                         {
-                            VRLevel = string.Empty;
+                            TopLevel = string.Empty;
                         }
-                        if (!string.IsNullOrEmpty(VRLevelOffset) && !VRLevelOffset.Equals(vrOffset.ToString()))
+                        if (!string.IsNullOrEmpty(TopLevelOffset) && !TopLevelOffset.Equals(topOffset.ToString()))
                         {
-                            VRLevelOffset = String.Empty;
+                            TopLevelOffset = String.Empty;
                         }
                     }
                     levelId = viewRange.GetLevelId(PlanViewPlane.CutPlane);
-                    var maxLevel = (levelId != null && (doc.GetElement(levelId) is Level maxl)) ? maxl.Name : "無限";
-                    var maxOffset = viewRange.GetOffset(PlanViewPlane.CutPlane);
-                    maxOffset = Math.Round(UnitConvert.ConvertFromInternal(maxOffset, lengthType), 3);
+                    var cutLevel = (levelId != null && (doc.GetElement(levelId) is Level cutl)) ? cutl.Name : "無限";
+                    var cutOffset = viewRange.GetOffset(PlanViewPlane.CutPlane);
+                    cutOffset = Math.Round(UnitConvert.ConvertFromInternal(cutOffset, lengthType), 3);
                     if (i == 0)
                     {
-                        MaxLevel = maxLevel;
-                        MaxLevelOffset = maxOffset.ToString();
+                        CutLevel = cutLevel;
+                        CutLevelOffset = cutOffset.ToString();
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(MaxLevel) && !MaxLevel.Equals(maxLevel))
+                        if (!string.IsNullOrEmpty(CutLevel) && !CutLevel.Equals(cutLevel))
                         {
-                            MaxLevel = string.Empty;
+                            CutLevel = string.Empty;
                         }
-                        if (!string.IsNullOrEmpty(MaxLevelOffset) && !MaxLevelOffset.Equals(maxOffset.ToString()))
+                        if (!string.IsNullOrEmpty(CutLevelOffset) && !CutLevelOffset.Equals(cutOffset.ToString()))
                         {
-                            MaxLevelOffset = String.Empty;
+                            CutLevelOffset = String.Empty;
                         }
                     }
 
                     levelId = viewRange.GetLevelId(PlanViewPlane.BottomClipPlane);
-                    var minLevel = (levelId != null && (doc.GetElement(levelId) is Level minl)) ? minl.Name : "無限";
-                    var minOffset = viewRange.GetOffset(PlanViewPlane.BottomClipPlane);
-                    minOffset = Math.Round(UnitConvert.ConvertFromInternal(minOffset, lengthType), 3);
+                    var bottomLevel = (levelId != null && (doc.GetElement(levelId) is Level bottoml)) ? bottoml.Name : "無限";
+                    var bottomOffset = viewRange.GetOffset(PlanViewPlane.BottomClipPlane);
+                    bottomOffset = Math.Round(UnitConvert.ConvertFromInternal(bottomOffset, lengthType), 3);
                     if (i == 0)
                     {
-                        MinLevel = minLevel;
-                        MinLevelOffset = minOffset.ToString();
+                        BottomLevel = bottomLevel;
+                        BottomLevelOffset = bottomOffset.ToString();
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(MinLevel) && !MinLevel.Equals(minLevel))
+                        if (!string.IsNullOrEmpty(BottomLevel) && !BottomLevel.Equals(bottomLevel))
                         {
-                            MinLevel = string.Empty;
+                            BottomLevel = string.Empty;
                         }
-                        if (!string.IsNullOrEmpty(MinLevelOffset) && !MinLevelOffset.Equals(minOffset.ToString()))
+                        if (!string.IsNullOrEmpty(BottomLevelOffset) && !BottomLevelOffset.Equals(bottomOffset.ToString()))
                         {
-                            MinLevelOffset = String.Empty;
+                            BottomLevelOffset = String.Empty;
                         }
                     }
 
                     levelId = viewRange.GetLevelId(PlanViewPlane.ViewDepthPlane);
-                    var vdLevel = (levelId != null && (doc.GetElement(levelId) is Level vdl)) ? vdl.Name : "無限";
-                    var vdOffset = viewRange.GetOffset(PlanViewPlane.ViewDepthPlane);
-                    vdOffset = Math.Round(UnitConvert.ConvertFromInternal(vdOffset, lengthType), 3);
+                    var depthLevel = (levelId != null && (doc.GetElement(levelId) is Level depthl)) ? depthl.Name : "無限";
+                    var depthOffset = viewRange.GetOffset(PlanViewPlane.ViewDepthPlane);
+                    depthOffset = Math.Round(UnitConvert.ConvertFromInternal(depthOffset, lengthType), 3);
                     if (i == 0)
                     {
-                        VDLevel = vdLevel;
-                        VDLevelOffset = vdOffset.ToString();
+                        DepthLevel = depthLevel;
+                        DepthLevelOffset = depthOffset.ToString();
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(VDLevel) && !VDLevel.Equals(vdLevel))
+                        if (!string.IsNullOrEmpty(DepthLevel) && !DepthLevel.Equals(depthLevel))
                         {
-                            VDLevel = string.Empty;
+                            DepthLevel = string.Empty;
                         }
-                        if (!string.IsNullOrEmpty(VDLevelOffset) && !VDLevelOffset.Equals(vdOffset.ToString()))
+                        if (!string.IsNullOrEmpty(DepthLevelOffset) && !DepthLevelOffset.Equals(depthOffset.ToString()))
                         {
-                            VDLevelOffset = String.Empty;
+                            DepthLevelOffset = String.Empty;
                         }
                     }
                 }
@@ -563,39 +563,39 @@ namespace B1CustomPropertyMULTI.View
 
             // Eight rows are added in a fixed order: level then offset for top, cut, bottom and
             // view depth. The last argument marks the level rows.
-            VM_Property ViewRange = new VM_Property(doc, false, dataProperty, VRLevel, isOverride, null, true);
-            ViewRange.NameMapping = "上レベル";
-            vm_Properties.Add(ViewRange);
+            VM_Property TopRange = new VM_Property(doc, false, dataProperty, TopLevel, isOverride, null, true);
+            TopRange.NameMapping = "上レベル";
+            vm_Properties.Add(TopRange);
 
-            VM_Property ViewRangeOffset = new VM_Property(doc, false, dataProperty, VRLevelOffset.ToString(), isOverride, null, false);
-            ViewRangeOffset.NameMapping = "上オフセット";
-            vm_Properties.Add(ViewRangeOffset);
+            VM_Property TopRangeOffset = new VM_Property(doc, false, dataProperty, TopLevelOffset.ToString(), isOverride, null, false);
+            TopRangeOffset.NameMapping = "上オフセット";
+            vm_Properties.Add(TopRangeOffset);
 
             // The cut-plane level row always gets true here, unlike the other rows, which receive
             // isOverride.
-            VM_Property MaxRange = new VM_Property(doc, false, dataProperty, MaxLevel, true, null, true);
-            MaxRange.NameMapping = "断面レベル";
-            vm_Properties.Add(MaxRange);
+            VM_Property CutRange = new VM_Property(doc, false, dataProperty, CutLevel, true, null, true);
+            CutRange.NameMapping = "断面レベル";
+            vm_Properties.Add(CutRange);
 
-            VM_Property MaxRangeOffset = new VM_Property(doc, false, dataProperty, MaxLevelOffset.ToString(), isOverride, null, false);
-            MaxRangeOffset.NameMapping = "断面オフセット";
-            vm_Properties.Add(MaxRangeOffset);
+            VM_Property CutRangeOffset = new VM_Property(doc, false, dataProperty, CutLevelOffset.ToString(), isOverride, null, false);
+            CutRangeOffset.NameMapping = "断面オフセット";
+            vm_Properties.Add(CutRangeOffset);
 
-            VM_Property MinRange = new VM_Property(doc, false, dataProperty, MinLevel, isOverride, null, true);
-            MinRange.NameMapping = "下レベル";
-            vm_Properties.Add(MinRange);
+            VM_Property BottomRange = new VM_Property(doc, false, dataProperty, BottomLevel, isOverride, null, true);
+            BottomRange.NameMapping = "下レベル";
+            vm_Properties.Add(BottomRange);
 
-            VM_Property MinRangeOffset = new VM_Property(doc, false, dataProperty, MinLevelOffset.ToString(), isOverride, null, false);
-            MinRangeOffset.NameMapping = "下オフセット";
-            vm_Properties.Add(MinRangeOffset);
+            VM_Property BottomRangeOffset = new VM_Property(doc, false, dataProperty, BottomLevelOffset.ToString(), isOverride, null, false);
+            BottomRangeOffset.NameMapping = "下オフセット";
+            vm_Properties.Add(BottomRangeOffset);
 
-            VM_Property VDRange = new VM_Property(doc, false, dataProperty, VDLevel, isOverride, null, true);
-            VDRange.NameMapping = "ビューの奥行きレベル";
-            vm_Properties.Add(VDRange);
+            VM_Property DepthRange = new VM_Property(doc, false, dataProperty, DepthLevel, isOverride, null, true);
+            DepthRange.NameMapping = "ビューの奥行きレベル";
+            vm_Properties.Add(DepthRange);
 
-            VM_Property VDRangeOffset = new VM_Property(doc, false, dataProperty, VDLevelOffset.ToString(), isOverride, null, false);
-            VDRangeOffset.NameMapping = "ビューの奥行きオフセット";
-            vm_Properties.Add(VDRangeOffset);
+            VM_Property DepthRangeOffset = new VM_Property(doc, false, dataProperty, DepthLevelOffset.ToString(), isOverride, null, false);
+            DepthRangeOffset.NameMapping = "ビューの奥行きオフセット";
+            vm_Properties.Add(DepthRangeOffset);
         }
         #region Event
         private void Apply_Click(object sender, RoutedEventArgs e)
@@ -697,12 +697,12 @@ namespace B1CustomPropertyMULTI.View
             if (IdsShow?.Count > 0)
             {
                 ContextMenu cm = new ContextMenu();
-                MenuItem item1 = new MenuItem() { Header = "選択の適用" };
-                item1.Click += ClickSelectElement;
-                MenuItem item2 = new MenuItem() { Header = "表示" };
-                item2.Click += ClickShowElement;
-                cm.Items.Add(item1);
-                cm.Items.Add(item2);
+                MenuItem selectItem = new MenuItem() { Header = "選択の適用" };
+                selectItem.Click += ClickSelectElement;
+                MenuItem showItem = new MenuItem() { Header = "表示" };
+                showItem.Click += ClickShowElement;
+                cm.Items.Add(selectItem);
+                cm.Items.Add(showItem);
                 cm.IsOpen = true;
             }
         }

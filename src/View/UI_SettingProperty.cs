@@ -465,13 +465,13 @@ namespace B1CustomPropertyMULTI.View
         {
             if (cb_Category.SelectedItem is DataCategory dataCategory)
             {
-                using UI_EditGroup gg = new UI_EditGroup(rb_Instance.Checked ? dataCategory.GroupsInstance : dataCategory.GroupsType);
-                if (gg.ShowDialog() == DialogResult.OK)
+                using UI_EditGroup uiEditGroup = new UI_EditGroup(rb_Instance.Checked ? dataCategory.GroupsInstance : dataCategory.GroupsType);
+                if (uiEditGroup.ShowDialog() == DialogResult.OK)
                 {
                     if (rb_Instance.Checked)
-                        dataCategory.GroupsInstance = gg._DataGroups;
+                        dataCategory.GroupsInstance = uiEditGroup._DataGroups;
                     else
-                        dataCategory.GroupsType = gg._DataGroups;
+                        dataCategory.GroupsType = uiEditGroup._DataGroups;
                     DicSetting[dataCategory.CategoryName] = dataCategory;
                     InitGroup(dataCategory);
                     InitDisplayCategory();
@@ -781,27 +781,27 @@ namespace B1CustomPropertyMULTI.View
         /// </summary>
         private void Tb_Size_Leave(object sender, EventArgs e)
         {
-            if (sender is TextBox textbox0)
+            if (sender is TextBox textBox)
             {
-                var span = Common.ValidStringDouble(textbox0.Text, 1d, 50d, 1);
-                if (span.HasValue)
+                var size = Common.ValidStringDouble(textBox.Text, 1d, 50d, 1);
+                if (size.HasValue)
                 {
-                    textbox0.Text = span.ToString();
+                    textBox.Text = size.ToString();
                 }
                 else
                 {
                     Common.ShowWarning("サイズが無効です。（サイズは１から５０までとする）", "警告");
-                    textbox0.Text = sizeTem;
+                    textBox.Text = sizeTem;
                 }
             }
         }
 
         private void Tb_Size_Enter(object sender, EventArgs e)
         {
-            if (sender is TextBox textbox0)
+            if (sender is TextBox textBox)
             {
-                var span = Common.ValidStringDouble(textbox0.Text, 1d, 50d, 1);
-                sizeTem = span.HasValue ? span.ToString() : 12d.ToString();
+                var size = Common.ValidStringDouble(textBox.Text, 1d, 50d, 1);
+                sizeTem = size.HasValue ? size.ToString() : 12d.ToString();
             }
         }
 
@@ -1030,17 +1030,17 @@ namespace B1CustomPropertyMULTI.View
         private void Btn_AddSetting_Click(object sender, EventArgs e)
         {
             List<DataSetting> settings = IsLocal ? Settings.SettingLocal : Settings.SettingProject;
-            using UI_RenameSetting u = new UI_RenameSetting(string.Empty, settings);
-            if (u.ShowDialog() == DialogResult.OK)
+            using UI_RenameSetting uiRename = new UI_RenameSetting(string.Empty, settings);
+            if (uiRename.ShowDialog() == DialogResult.OK)
             {
-                List<DataSetting> settings0 = GetCurrentDataSetting(_LastNameSetting);
+                List<DataSetting> newSettings = GetCurrentDataSetting(_LastNameSetting);
                 _LastNameSetting = string.Empty;
-                SettingSelected = new DataSetting(u.newName);
-                settings0.Add(SettingSelected);
+                SettingSelected = new DataSetting(uiRename.newName);
+                newSettings.Add(SettingSelected);
 
                 // InitSettings selects SettingSelected, which is the new setting, because it is
                 // found by reference in the updated list.
-                UpdateDataSetting(settings0, IsLocal);
+                UpdateDataSetting(newSettings, IsLocal);
                 InitSettings();
                 InitEnableSetting();
             }
@@ -1052,7 +1052,7 @@ namespace B1CustomPropertyMULTI.View
         /// </summary>
         private void Btn_Delete_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(cb_Setting.Text) || !(cb_Setting.SelectedItem is DataSetting setting0) || !setting0.SettingName.Equals(cb_Setting.Text))
+            if (string.IsNullOrWhiteSpace(cb_Setting.Text) || !(cb_Setting.SelectedItem is DataSetting settingSelected) || !settingSelected.SettingName.Equals(cb_Setting.Text))
             {
                 return;
             }
@@ -1064,7 +1064,7 @@ namespace B1CustomPropertyMULTI.View
             List<DataSetting> settings = new List<DataSetting>();
             foreach (DataSetting setting in cb_Setting.Items)
             {
-                if (!setting.SettingName.Equals(setting0.SettingName))
+                if (!setting.SettingName.Equals(settingSelected.SettingName))
                 {
                     settings.Add(setting);
                 }
@@ -1084,9 +1084,9 @@ namespace B1CustomPropertyMULTI.View
                 return;
             }
             List<DataSetting> settingsInit = IsLocal ? Settings.SettingLocal : Settings.SettingProject;
-            using UI_RenameSetting u = new UI_RenameSetting(settingSelected.SettingName, settingsInit);
+            using UI_RenameSetting uiRename = new UI_RenameSetting(settingSelected.SettingName, settingsInit);
             // A rename to the same name changes nothing and skips the save.
-            if (u.ShowDialog() == DialogResult.OK && !string.Equals(settingSelected.SettingName, u.newName))
+            if (uiRename.ShowDialog() == DialogResult.OK && !string.Equals(settingSelected.SettingName, uiRename.newName))
             {
                 List<DataSetting> settings = new List<DataSetting>();
 
@@ -1096,7 +1096,7 @@ namespace B1CustomPropertyMULTI.View
                     {
                         // The renamed copy keeps the captured categories and record count, so the
                         // grid edits survive the rename.
-                        SettingSelected = new DataSetting(u.newName, data_Setting.DataCategory, data_Setting.NumberRecord);
+                        SettingSelected = new DataSetting(uiRename.newName, data_Setting.DataCategory, data_Setting.NumberRecord);
                         settings.Add(SettingSelected);
                     }
                     else
@@ -1332,13 +1332,13 @@ namespace B1CustomPropertyMULTI.View
                         dataProperty.Bold = cb_Bold.Checked.ToString();
                     }
                 }
-                if (row.Cells[5] is DataGridViewButtonCell btnCell0)
+                if (row.Cells[5] is DataGridViewButtonCell buttonCell)
                 {
-                    if (!btnCell0.Style.BackColor.Equals(btn_Color.BackColor))
+                    if (!buttonCell.Style.BackColor.Equals(btn_Color.BackColor))
                     {
                         Color color = btn_Color.BackColor;
-                        btnCell0.Style.BackColor = color;
-                        btnCell0.Style.SelectionBackColor = color;
+                        buttonCell.Style.BackColor = color;
+                        buttonCell.Style.SelectionBackColor = color;
                         dataProperty.R = color.R;
                         dataProperty.G = color.G;
                         dataProperty.B = color.B;
@@ -1357,12 +1357,12 @@ namespace B1CustomPropertyMULTI.View
                     var groupDatas = rb_InstanceG.Checked ? dataCategory.GroupsInstance : dataCategory.GroupsType;
                     if (groupDatas?.Values?.Count > 0)
                     {
-                        foreach (DataGroup group0 in groupDatas.Values)
+                        foreach (DataGroup group in groupDatas.Values)
                         {
-                            int idx0 = dg_Group.Rows.Add();
-                            DataGridViewRow row0 = dg_Group.Rows[idx0];
-                            row0.Tag = group0;
-                            row0.Cells[0].Value = group0.GroupName;
+                            int idx = dg_Group.Rows.Add();
+                            DataGridViewRow row = dg_Group.Rows[idx];
+                            row.Tag = group;
+                            row.Cells[0].Value = group.GroupName;
                         }
                     }
                 }
@@ -1390,11 +1390,11 @@ namespace B1CustomPropertyMULTI.View
                             groupName = groupName.Trim();
                             if (row.Tag is DataGroup groupRow)
                             {
-                                DataGroup group0 = new DataGroup(groupName)
+                                DataGroup group = new DataGroup(groupName)
                                 {
                                     Properties = groupRow.Properties
                                 };
-                                newDatas.Add(groupName, group0);
+                                newDatas.Add(groupName, group);
                             }
                             else
                             {

@@ -46,11 +46,11 @@ namespace B1CustomPropertyMULTI.ViewModel
             set
             {
                 SetProperty(ref _itemsSelected, value);
-                InnitTypeSelector();
+                InitTypeSelector();
             }
         }
 
-        private void InnitTypeSelector()
+        private void InitTypeSelector()
         {
             // With more than one category listed (which always includes the "Commons" entry built
             // in InitElementSelected), no single type applies, so a fixed, greyed placeholder is
@@ -81,10 +81,10 @@ namespace B1CustomPropertyMULTI.ViewModel
                     if (!elemRevit.IsValidObject) break;
 
                     // add element type to list types
-                    Element idE = elemRevit.Document.GetElement(elemRevit.GetTypeId());
-                    if (idE == null) break;
-                    ElementType elemType = idE as ElementType;
-                    string typeName = elemType != null ? elemType.FamilyName + ": " + elemType.Name : idE.Name;
+                    Element typeElement = elemRevit.Document.GetElement(elemRevit.GetTypeId());
+                    if (typeElement == null) break;
+                    ElementType elemType = typeElement as ElementType;
+                    string typeName = elemType != null ? elemType.FamilyName + ": " + elemType.Name : typeElement.Name;
                     // The first element's type decides the list of similar types. Any later
                     // element with a different type name turns the selection into "Multiple Types
                     // Selected", and the scan stops because no single type can be offered.
@@ -94,7 +94,7 @@ namespace B1CustomPropertyMULTI.ViewModel
                         // A type that is not an ElementType offers only its own name. In that case
                         // TypeSelector is not rebuilt and keeps whatever the previous call left in
                         // it.
-                        lstTypes = (elemType == null) ? new List<string>() { idE.Name } : GetTypeselectorName(elemRevit, elemType);
+                        lstTypes = (elemType == null) ? new List<string>() { typeElement.Name } : GetTypeselectorName(elemRevit, elemType);
                     }
                     else if (!nameTypeSelected.Equals(typeName))
                     {
@@ -676,7 +676,7 @@ namespace B1CustomPropertyMULTI.ViewModel
                 // overwrite the record data.
                 uISetting.Settings.Record = Settings.Record;
                 Settings = uISetting.Settings;
-                bool isUnfinished = UtilitiesData.SaveSettingData();
+                bool isSave = UtilitiesData.SaveSettingData();
                 InitSettings(uISetting.SettingSelected);
                 // When project settings exist but the family file is missing, the confirmation
                 // message is not shown.
@@ -684,7 +684,7 @@ namespace B1CustomPropertyMULTI.ViewModel
                 {
                     return;
                 }  
-                if(isUnfinished) Common.ShowInfor("設定が保存されました。", "情報");  
+                if(isSave) Common.ShowInfor("設定が保存されました。", "情報");  
             }
             else
             {

@@ -22,7 +22,7 @@ namespace B1CustomPropertyMULTI.ViewModel
         /// a drop-down source.
         /// </summary>
         private const int WorksetParamId = -1002053;
-        private const int OffsetParamId = -1005162;
+        private const int ViewRangeParamId = -1005162;
         private const int PhaseParamIdA = -1012100;
         private const int PhaseParamIdB = -1012101;
         private const int PhaseParamIdC = -1012102;
@@ -145,8 +145,8 @@ namespace B1CustomPropertyMULTI.ViewModel
             {
                 // Rows with no Revit parameter are matched by display label, so this check depends
                 // on the label text of this built-in parameter.
-                string roomLabelName = LabelUtils.GetLabelFor((BuiltInParameter)OffsetParamId);
-                if (!string.IsNullOrEmpty(roomLabelName) && roomLabelName.Equals(ParamName))
+                string viewRangeLabelName = LabelUtils.GetLabelFor((BuiltInParameter)ViewRangeParamId);
+                if (!string.IsNullOrEmpty(viewRangeLabelName) && viewRangeLabelName.Equals(ParamName))
                 {
                     res = false;
                     if (double.TryParse(value, out _)) res = true;
@@ -344,13 +344,13 @@ namespace B1CustomPropertyMULTI.ViewModel
             // Category comes from the first selected element only; mixed selections share its
             // record.
             string cat = App._UIProperty.ElementSet.First()?.CategoryName;
-            VM_MainProperty uiProperty = App._UIProperty?.DataContext as VM_MainProperty;
-            if (uiProperty == null || string.IsNullOrWhiteSpace(cat) || uiProperty.SettingSelected == null || uiProperty.Settings == null)
+            VM_MainProperty vm_Main = App._UIProperty?.DataContext as VM_MainProperty;
+            if (vm_Main == null || string.IsNullOrWhiteSpace(cat) || vm_Main.SettingSelected == null || vm_Main.Settings == null)
             {
                 return rs;
             }
-            int keepCount = uiProperty.SettingSelected.NumberRecord;
-            Dictionary<string, DataRecord> record = uiProperty.Settings?.Record;
+            int keepCount = vm_Main.SettingSelected.NumberRecord;
+            Dictionary<string, DataRecord> record = vm_Main.Settings?.Record;
             if (record != null && record.ContainsKey(cat))
             {
                 if (record[cat].Data.ContainsKey(ParamName))
@@ -368,7 +368,7 @@ namespace B1CustomPropertyMULTI.ViewModel
             // exceed what is shown.
             if (App._SaveRecord)
             {
-                UpdateDataRecord(uiProperty, cat, rs);
+                UpdateDataRecord(vm_Main, cat, rs);
             }
             int count = rs.Count;
             if (count > keepCount + newLen)
@@ -457,10 +457,10 @@ namespace B1CustomPropertyMULTI.ViewModel
                             foreach (ElementId id in ids)
                             {
                                 if (isCheckType && !p.Element.IsValidType(id)) continue;
-                                if (DocRevit.GetElement(id) is ElementType levelType && !res.Contains(levelType.Name))
+                                if (DocRevit.GetElement(id) is ElementType similarType && !res.Contains(similarType.Name))
                                 {
-                                    res.Add(levelType.Name);
-                                    DicElementIdValue.Add(levelType.Name, id);
+                                    res.Add(similarType.Name);
+                                    DicElementIdValue.Add(similarType.Name, id);
                                 }
                             }
                         }
