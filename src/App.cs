@@ -170,7 +170,7 @@ namespace B1CustomPropertyMULTI
                 _rib.ToolTip = contentToolTip;
                 // Version "2023" is shown as "2023~"; any other value is shown unchanged.
                 _version = _version.Equals("2023") ? "2023~" : _version;
-                _rib.LongDescription = string.Format("{0}", "version: " + _version);
+                _rib.LongDescription = "version: " + _version;
             }
             catch
             { }

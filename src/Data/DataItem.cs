@@ -130,9 +130,9 @@ namespace B1CustomPropertyMULTI.Data
             Name = name;
             // Names recognised as extended properties are not Revit parameters; every other name
             // is treated as a parameter.
-            IsParameter = Utilities.Common.IsExtendProperty(name) ? false : true;
+            IsParameter = !Utilities.Common.IsExtendProperty(name);
             Font = "Microsoft Sans Serif";
-            Size = 12;
+            Size = Utilities.Define.DEFAULT_SIZE;
             Bold = "False";
             R = 0;
             G = 0;

@@ -286,7 +286,7 @@ namespace B1CustomPropertyMULTI.Request
                             break;
 
                         case StorageType.Double: //数，距離，面積，体積，勾配角度，回転角度
-                            double valLength = (double)UnitConvert.ConvertDisplayToInternalValue(value, param);
+                            double valLength = UnitConvert.ConvertDisplayToInternalValue(value, param);
                             param.Set(valLength);
                             break;
 

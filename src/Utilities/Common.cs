@@ -59,7 +59,7 @@ namespace B1CustomPropertyMULTI.Utilities
                         result = true;
                     }
                 }
-                else if (param.Id.IntegerValue.Equals(-1002053))
+                else if (param.Id.IntegerValue.Equals((int)BuiltInParameter.ELEM_PARTITION_PARAM))
                 {
                     result = true;
                 }
@@ -90,8 +90,7 @@ namespace B1CustomPropertyMULTI.Utilities
         {
             try
             {
-                var refe = uiDoc.Selection.PickObject(ObjectType.LinkedElement, new LinkedElementFilter(), "Pick linked element");
-                return refe;
+                return uiDoc.Selection.PickObject(ObjectType.LinkedElement, new LinkedElementFilter(), "Pick linked element");
             }
             catch (Exception)
             {
@@ -177,12 +176,11 @@ namespace B1CustomPropertyMULTI.Utilities
         /// </summary>
         public static BitmapSource GetImageSource(IntPtr bm)
         {
-            var _imageSource = Imaging.CreateBitmapSourceFromHBitmap(
+            return Imaging.CreateBitmapSourceFromHBitmap(
                             bm,
                             IntPtr.Zero,
                             System.Windows.Int32Rect.Empty,
                             BitmapSizeOptions.FromEmptyOptions());
-            return _imageSource;
         }
         /// <summary>
         /// Reports a file as in use when it cannot be opened exclusively for read and write; a

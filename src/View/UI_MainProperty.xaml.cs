@@ -567,7 +567,7 @@ namespace B1CustomPropertyMULTI.View
             TopRange.NameMapping = "上レベル";
             vm_Properties.Add(TopRange);
 
-            VM_Property TopRangeOffset = new VM_Property(doc, false, dataProperty, TopLevelOffset.ToString(), isOverride, null, false);
+            VM_Property TopRangeOffset = new VM_Property(doc, false, dataProperty, TopLevelOffset, isOverride, null, false);
             TopRangeOffset.NameMapping = "上オフセット";
             vm_Properties.Add(TopRangeOffset);
 
@@ -577,7 +577,7 @@ namespace B1CustomPropertyMULTI.View
             CutRange.NameMapping = "断面レベル";
             vm_Properties.Add(CutRange);
 
-            VM_Property CutRangeOffset = new VM_Property(doc, false, dataProperty, CutLevelOffset.ToString(), isOverride, null, false);
+            VM_Property CutRangeOffset = new VM_Property(doc, false, dataProperty, CutLevelOffset, isOverride, null, false);
             CutRangeOffset.NameMapping = "断面オフセット";
             vm_Properties.Add(CutRangeOffset);
 
@@ -585,7 +585,7 @@ namespace B1CustomPropertyMULTI.View
             BottomRange.NameMapping = "下レベル";
             vm_Properties.Add(BottomRange);
 
-            VM_Property BottomRangeOffset = new VM_Property(doc, false, dataProperty, BottomLevelOffset.ToString(), isOverride, null, false);
+            VM_Property BottomRangeOffset = new VM_Property(doc, false, dataProperty, BottomLevelOffset, isOverride, null, false);
             BottomRangeOffset.NameMapping = "下オフセット";
             vm_Properties.Add(BottomRangeOffset);
 
@@ -593,7 +593,7 @@ namespace B1CustomPropertyMULTI.View
             DepthRange.NameMapping = "ビューの奥行きレベル";
             vm_Properties.Add(DepthRange);
 
-            VM_Property DepthRangeOffset = new VM_Property(doc, false, dataProperty, DepthLevelOffset.ToString(), isOverride, null, false);
+            VM_Property DepthRangeOffset = new VM_Property(doc, false, dataProperty, DepthLevelOffset, isOverride, null, false);
             DepthRangeOffset.NameMapping = "ビューの奥行きオフセット";
             vm_Properties.Add(DepthRangeOffset);
         }

@@ -801,7 +801,7 @@ namespace B1CustomPropertyMULTI.View
             if (sender is TextBox textBox)
             {
                 var size = Common.ValidStringDouble(textBox.Text, 1d, 50d, 1);
-                sizeTem = size.HasValue ? size.ToString() : 12d.ToString();
+                sizeTem = size.HasValue ? size.ToString() : Define.DEFAULT_SIZE.ToString();
             }
         }
 
@@ -1527,7 +1527,7 @@ namespace B1CustomPropertyMULTI.View
                         dataPropertys.Add(dataProperty);
                         int index = dg_After.Rows.Add(propertyName);
                         dg_After.Rows[index].Cells[2] = CreateComboBoxCell();
-                        dg_After.Rows[index].Cells[3].Value = 12d;
+                        dg_After.Rows[index].Cells[3].Value = Define.DEFAULT_SIZE;
                         dg_After.Rows[index].Cells[4].Value = "False";
                         dg_After.Rows[index].Cells[5] = CreateButtonCell(Color.FromArgb(0, 0, 0));
                         dg_After.Rows[index].Tag = dataProperty;

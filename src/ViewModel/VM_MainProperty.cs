@@ -353,7 +353,6 @@ namespace B1CustomPropertyMULTI.ViewModel
         public ICommand ExportExcelCommand { get; set; }
         public bool IsLocal { get; set; }
 
-        //NOTES: Constructor
         public VM_MainProperty(UIDocument uiDoc = null)
         {
             ImageSelect = Common.GetImageSource(Resources.Select.GetHbitmap());

@@ -390,9 +390,9 @@ namespace B1CustomPropertyMULTI.ViewModel
                 dataSave.AddRange(values);
             }
             int count = values.Count;
-            if (count > 50)
+            if (count > Define.MAX_RECORD)
             {
-                dataSave.RemoveRange(50, count - 50);
+                dataSave.RemoveRange(Define.MAX_RECORD, count - Define.MAX_RECORD);
             }
             if (main.Settings == null)
             {
